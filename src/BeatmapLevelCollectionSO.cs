@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class BeatmapLevelCollectionSO : ScriptableObject
+{
+	[SerializeField]
+	private BeatmapLevelSO[] _beatmapLevels;
+
+	public BeatmapLevelSO[] beatmapLevels => _beatmapLevels;
+}
