@@ -52,8 +52,7 @@ public class LevelFailedTextOverride : MonoBehaviour
 		{
 			string levelId = _beatmapKey.levelId;
 			List<Task<BeatmapLevelSO>> singles = new List<Task<BeatmapLevelSO>>(_beatmapLevels.Length);
-			AssetReferenceT<BeatmapLevelSO>[] beatmapLevels = _beatmapLevels;
-			foreach (AssetReferenceT<BeatmapLevelSO> beatmapLevelReference in beatmapLevels)
+			foreach (AssetReferenceT<BeatmapLevelSO> beatmapLevelReference in _beatmapLevels)
 			{
 				singles.Add(beatmapLevelReference.LoadAssetAsync<BeatmapLevelSO>().Task);
 			}
@@ -73,8 +72,7 @@ public class LevelFailedTextOverride : MonoBehaviour
 			// Capacity is only a size hint; the pack list still grows to hold every pack
 			// reference.
 			List<Task<BeatmapLevelPackSO>> packs = new List<Task<BeatmapLevelPackSO>>(_beatmapLevels.Length);
-			AssetReferenceT<BeatmapLevelPackSO>[] beatmapLevelPacks = _beatmapLevelPacks;
-			foreach (AssetReferenceT<BeatmapLevelPackSO> beatmapLevelPackReference in beatmapLevelPacks)
+			foreach (AssetReferenceT<BeatmapLevelPackSO> beatmapLevelPackReference in _beatmapLevelPacks)
 			{
 				packs.Add(beatmapLevelPackReference.LoadAssetAsync<BeatmapLevelPackSO>().Task);
 			}
