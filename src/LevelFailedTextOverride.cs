@@ -58,8 +58,8 @@ public class LevelFailedTextOverride : MonoBehaviour
 			}
 			// All single levels are loaded before any is compared, so one slow reference delays
 			// the whole check.
-			BeatmapLevelSO[] array = await Task.WhenAll(singles);
-			foreach (BeatmapLevelSO beatmapLevel in array)
+			BeatmapLevelSO[] loadedLevels = await Task.WhenAll(singles);
+			foreach (BeatmapLevelSO beatmapLevel in loadedLevels)
 			{
 				if (levelId == beatmapLevel.levelID)
 				{
@@ -76,8 +76,8 @@ public class LevelFailedTextOverride : MonoBehaviour
 			{
 				packs.Add(beatmapLevelPackReference.LoadAssetAsync<BeatmapLevelPackSO>().Task);
 			}
-			BeatmapLevelPackSO[] array2 = await Task.WhenAll(packs);
-			foreach (BeatmapLevelPackSO beatmapLevelPack in array2)
+			BeatmapLevelPackSO[] loadedPacks = await Task.WhenAll(packs);
+			foreach (BeatmapLevelPackSO beatmapLevelPack in loadedPacks)
 			{
 				// A level inside any listed pack triggers the same override text.
 				foreach (BeatmapLevelSO beatmapLevel2 in beatmapLevelPack.beatmapLevelCollection.beatmapLevels)
